@@ -1,0 +1,2 @@
+// Stand-in for Unity's scene management, which AdsManager only names.
+namespace UnityEngine.SceneManagement;
