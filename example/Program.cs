@@ -15,20 +15,11 @@ public static class Program
     {
         cameraManager = new CameraManager { playerPos = player = new(), skyPos = sky = new() };
         coinManager = new CoinManager { coinText = new() };
-        coinSpawner = new CoinSpawner { coinPrefab = new("Coin") };
-        adsManager = new AdsManager { congrateObj = new(), gotRewardSound = new() };
-        adsManager.congrateObj.SetActive(false);
+        coinSpawner = new CoinSpawner { coinPrefab = new() };
+        adsManager = new AdsManager { congrateObj = new() { activeSelf = false }, gotRewardSound = new() };
     }
 
-    public static List<GameObject> Coins() => Engine.objects.FindAll(obj => obj.name == "Coin(Clone)");
-
-    public static void PlayOneSecond()
-    {
-        for (int frame = 0; frame < 4; frame++)
-        {
-            Engine.Play(0.25f);
-        }
-    }
+    public static List<GameObject> Coins() => Engine.objects.FindAll(obj => obj.destroyTime < float.MaxValue);
 
     static void Main()
     {
@@ -47,7 +38,7 @@ public static class Program
             else
             {
                 player.position.x = float.Parse(line);
-                PlayOneSecond();
+                Engine.Play(1);
             }
             // A press shows in the next frame.
             Engine.Play(0);

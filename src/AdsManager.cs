@@ -23,6 +23,11 @@ public class AdsManager : MonoBehaviour
         rewardedAd.OnAdRewarded += HandleRewardBasedVideoRewarded;
     }
 
+    void OnDestroy()
+    {
+        rewardedAd.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+    }
+
     // Update is called once per frame
     void Update()
     {
@@ -58,6 +63,7 @@ public class AdsManager : MonoBehaviour
 
     void LoadInterstital()
     {
+        interstitialAd?.Destroy();
         // Each load creates a fresh InterstitialAd for the same unit id.
         interstitialAd = new InterstitialAd(interstitialId);
         AdRequest request = new AdRequest.Builder().Build();

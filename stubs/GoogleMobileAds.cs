@@ -22,6 +22,7 @@ public class InterstitialAd(string adUnitId)
 
     public void LoadAd(AdRequest request) => loaded = true;
     public bool IsLoaded() => loaded;
+    public void Destroy() => loaded = false;
 
     public virtual void Show()
     {

@@ -22,16 +22,11 @@ public class Transform
 
 public class GameObject
 {
-    public string name;
     public Transform transform = new();
     public bool activeSelf = true;
     internal float destroyTime = float.MaxValue;
 
-    public GameObject(string name = null)
-    {
-        this.name = name;
-        Engine.objects.Add(this);
-    }
+    public GameObject() => Engine.objects.Add(this);
 
     public void SetActive(bool value) => activeSelf = value;
 }
@@ -44,7 +39,7 @@ public class MonoBehaviour
     public MonoBehaviour() => Engine.behaviours.Add(this);
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) =>
-        new(original.name + "(Clone)") { transform = { position = position } };
+        new() { transform = { position = position } };
 
     public static void Destroy(GameObject obj, float t) => obj.destroyTime = Time.time + t;
 }
@@ -95,6 +90,13 @@ public static class Engine
         {
             Call(behaviour, "Update");
         }
+    }
+
+    public static void UnloadScene()
+    {
+        objects.Clear();
+        behaviours.ForEach(behaviour => Call(behaviour, "OnDestroy"));
+        behaviours.Clear();
     }
 
     static void Call(MonoBehaviour behaviour, string method) =>

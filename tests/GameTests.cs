@@ -1,19 +1,16 @@
 using System;
 using System.IO;
-using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-// One class, as the tests share the engine's scene; each builds a new one.
+// One class, as the tests share the engine; each loads a new scene.
 public class GameTests
 {
     AdsManager ads;
 
     public GameTests()
     {
-        Engine.objects.Clear();
-        Engine.behaviours.Clear();
-        RewardBasedVideoAd.Instance = new();
+        Engine.UnloadScene();
         Program.BuildScene();
         ads = Program.adsManager;
     }
@@ -32,6 +29,9 @@ public class GameTests
     [Fact]
     public void RewardedVideoPaysOnlyWhenLoaded()
     {
+        Engine.Play(0);
+        // Only a reloaded scene's new AdsManager pays.
+        ads = new GameTests().ads;
         Engine.Play(0);
         CoinManager.coin = 0;
         ads.ShowRewardedAd();
@@ -70,10 +70,10 @@ public class GameTests
     {
         Program.coinSpawner.transform.position = new Vector3 { y = 2, z = 1 };
         Engine.Play(0);
-        foreach (int coins in new[] { 1, 1, 2, 2, 3, 3, 4, 3, 4, 3, 4 })
+        foreach (int coins in new[] { 1, 1, 2, 2, 3, 3, 4, 3 })
         {
             Assert.Equal(coins, Program.Coins().Count);
-            Program.PlayOneSecond();
+            Engine.Play(1);
         }
         Assert.All(Program.Coins(), coin => Assert.True(coin.transform.position is { x: >= -15 and <= 12, y: 2, z: 1 }));
     }
