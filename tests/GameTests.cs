@@ -70,7 +70,7 @@ public class GameTests
     {
         Program.coinSpawner.transform.position = new Vector3 { y = 2, z = 1 };
         Engine.Play(0);
-        foreach (int coins in new[] { 1, 1, 2, 2, 3, 3, 4, 3 })
+        foreach (int coins in new[] { 1, 1, 2, 2, 3, 3, 4, 3, 4, 3, 4 })
         {
             Assert.Equal(coins, Program.Coins().Count);
             Engine.Play(1);
