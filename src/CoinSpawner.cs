@@ -3,7 +3,7 @@ using UnityEngine;
 public class CoinSpawner : MonoBehaviour
 {
     public GameObject coinPrefab;
-    private float ranD;
+    private float randomX;
     // Start is called before the first frame update
     void Start()
     {
@@ -23,9 +23,9 @@ public class CoinSpawner : MonoBehaviour
         {
             // The coin gets a random x from -15 up to 12 and keeps the spawner's y and z; it is
             // destroyed after 7 seconds.
-            ranD = Random.Range(-15f, 12f);
+            randomX = Random.Range(-15f, 12f);
             Vector3 pos = transform.position;
-            pos.x = ranD;
+            pos.x = randomX;
             GameObject obj = Instantiate(coinPrefab, pos, Quaternion.identity);
             Destroy(obj, 7f);
             nextRate = Time.time + rate;
